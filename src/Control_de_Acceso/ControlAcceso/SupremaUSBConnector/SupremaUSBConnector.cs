@@ -91,7 +91,6 @@ namespace SupremaUSBConnector
             {
                 bool bValid;
                 string strResult = string.Empty;
-                byte[] tempBuffer = new byte[TEMPLATE_SIZE];
 
                 _templateFinal = new byte[TEMPLATE_SIZE * NUMBER_OF_SCANS];
 
@@ -102,7 +101,6 @@ namespace SupremaUSBConnector
                     _gHamster.CaptureImage(out strResult, out bValid);
                     if (bValid)
                     {
-                        tempBuffer = new byte[TEMPLATE_SIZE];
                         Buffer.BlockCopy(System.Text.Encoding.Default.GetBytes(strResult), 0, _templateFinal, i * TEMPLATE_SIZE, TEMPLATE_SIZE);
                         FingerOnDevice(this, new FingerEventArgs(_idDevice, _name, "-1", -1));
 
